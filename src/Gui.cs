@@ -31,6 +31,7 @@ public class Gui : MonoBehaviour {
 	
 	void Awake()
 	{
+		ScreenXSize = Screen.width;
 		clickref = gameObject.GetComponent(typeof(Click)) as Click;
 		suchref = gameObject.GetComponent(typeof(Suche)) as Suche;
 		Menu1 = new string[3] {"Anderes", "Edelsteine", "Kraeuter und Pilze"};

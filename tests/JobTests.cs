@@ -116,6 +116,13 @@ public class JobTests {
 		Assert.Equal(31, Felder());
 		Programm.Zeile(Rohstoffe);
 		Assert.False(Gezeichnet("Anderes"));
+		// A width stored in the scene from another screen must not move the menu off the live edge.
+		Programm.Laden();
+		Camera.main.GetComponent<Gui>().ScreenXSize = 1024;
+		PlayerLoop.Load();
+		Programm.Zeile(Rohstoffe);
+		Assert.True(Gezeichnet("(1070, 10, 200x30) \"Rohstoffe an/aus\""));
+		Assert.True(Gezeichnet("Anderes"));
 	}
 
 	[Fact]
