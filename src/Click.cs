@@ -63,7 +63,6 @@ public class Click : MonoBehaviour {
 	{
 		aktuellesGebiet.renderer.material.color = Color.red;
 				
-		Gui guiScript = gameObject.GetComponent(typeof(Gui)) as Gui;
-		guiScript.Gebiet();
+		guiref.Gebiet();
 	}
 }
