@@ -36,7 +36,6 @@ public class Suche : MonoBehaviour {
 	public void suche(int ID)
 	{
 		suchebool = true;
-		int j = 0;
 		for(int i = 0; i < gebieteComponent.Length; i++)
 		{
 			if(gebieteComponent[i].Anderes.Length > 0)
@@ -47,7 +46,6 @@ public class Suche : MonoBehaviour {
 					{
 						// A region listing the same resource twice is added twice.
 						treffer.Add(gebieteGo[i]);
-						j++;
 					}
 				}
 			}
@@ -58,7 +56,6 @@ public class Suche : MonoBehaviour {
 					if((int)gebieteComponent[i].Edelsteine[k] == ID)
 					{
 						treffer.Add(gebieteGo[i]);
-						j++;
 					}
 				}
 			}
@@ -69,7 +66,6 @@ public class Suche : MonoBehaviour {
 					if((int)gebieteComponent[i].KraeuterPilze[k] == ID)
 					{
 						treffer.Add(gebieteGo[i]);
-						j++;
 					}
 				}
 			}
