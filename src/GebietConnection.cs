@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class GebietConnection : MonoBehaviour {
 	public GameObject[] Nachbarn;
-	Color clr = new Color(1, 1, 1, 1);
+	Color clr = Color.white;
 	
 	void Start () {
 		Vector3 b = gameObject.transform.position;
