@@ -10,7 +10,6 @@ public class GebietName : MonoBehaviour {
 		GebietName.GetComponent<TextMesh>().text = gameObject.name;
 		GebietName.GetComponent<TextMesh>().renderer.material.color = Color.black;
 		
-		Transform Kamera = GameObject.Find("Main Camera").transform;
 		gameObject.transform.Rotate(Vector3.right, 90);
 	}
 }
