@@ -1,12 +1,12 @@
-// One test for each job of shared/stand-in.md, through the scene as the start builds it, then the
-// branches the jobs rest on. Screen points are mouse pixels, y up from the bottom of the 1280x1024 screen.
+// One test for each thing the map does, through the scene as the start builds it, then the
+// branches those rest on. Screen points are mouse pixels, y up from the bottom of the 1280x1024 screen.
 using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class JobTests {
+public class RohstoffkarteTests {
 	static readonly Color Orange = new Color(1.0F, 0.27F, 0.0F, 0.5F);
 	// Buttons of the side menu and grid cells (column 0) of Fichte, Bernstein and Eichhase.
 	const string Rohstoffe = "click 1170 999", Anderes = "click 1170 954", Edelsteine = "click 1170 924", Kraeuter = "click 1170 894";
